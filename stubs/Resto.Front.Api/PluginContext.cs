@@ -11,17 +11,14 @@ namespace Resto.Front.Api
 
     public class HostLog
     {
-        public void Info(string message) => Write("INFO", message, null);
+        public void Info(string message) => Write("INFO", message);
 
-        public void Warn(string message) => Write("WARN", message, null);
+        public void Warn(string message) => Write("WARN", message);
 
-        public void Error(string message) => Write("ERROR", message, null);
+        public void Error(string message) => Write("ERROR", message);
 
-        public void Error(string message, Exception exception) => Write("ERROR", message, exception);
+        public void Error(string message, Exception exception) => Write("ERROR", $"{message} {exception}");
 
-        private static void Write(string level, string message, Exception exception)
-        {
-            Console.WriteLine(exception == null ? $"{level} {message}" : $"{level} {message} {exception}");
-        }
+        private static void Write(string level, string message) => Console.WriteLine($"{level} {message}");
     }
 }
