@@ -28,18 +28,22 @@ namespace Plugin.Extension.Tests
         }
 
         [Fact]
-        public void EachLevelReachesTheHostLogAndOnlyErrorKeepsItsException()
+        public void EachLevelReachesTheHostLogAndOnlyErrorAndFatalKeepTheirException()
         {
             var lines = Capture(null, logger =>
             {
                 logger.Error(new InvalidOperationException("kept"), "failed");
                 logger.Error("plain");
                 logger.Information("info");
-                logger.Fatal(new InvalidOperationException("dropped"), "fatal");
+                logger.Fatal(new InvalidOperationException("kept"), "fatal");
+                logger.Warning(new InvalidOperationException("dropped"), "warning");
             });
 
-            Assert.StartsWith("ERROR failed System.InvalidOperationException: kept", lines[0]);
-            Assert.Equal(new[] { "ERROR plain", "INFO info", "WARN fatal" }, lines[1..]);
+            Assert.Equal(new[]
+            {
+                "ERROR failed System.InvalidOperationException: kept", "ERROR plain", "INFO info",
+                "ERROR fatal System.InvalidOperationException: kept", "WARN warning"
+            }, lines);
         }
 
         [Fact]
